@@ -89,7 +89,7 @@ namespace Culture_Models.Models
         public override AdditionalContentType Type { get; set; } = AdditionalContentType.silentDiscoActivity;
 
         [JsonPropertyName("audioStreams")]
-        public List<AudioStream> AudioStreams = new List<AudioStream>();
+        public List<AudioStream> AudioStreams { get; set; } = new List<AudioStream>();
     }
 
     public class AudioStream : ICosmosEntity, ICosmosDate

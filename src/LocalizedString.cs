@@ -25,12 +25,12 @@ namespace Culture_Models.Models
         }
 
         /// <summary>
-        /// Lowercases each value but not the search term, so callers must pass a lowercase term; a
-        /// null value throws.
+        /// Lowercases each value and the search term, so the match ignores case; a null value
+        /// throws.
         /// </summary>
         public bool AnyContains(string searchTerm)
         {
-            return Values.Any(value => value.ToLower().Contains(searchTerm));
+            return Values.Any(value => value.ToLower().Contains(searchTerm.ToLower()));
         }
     }
 

@@ -12,8 +12,8 @@ namespace Culture_Models.Models
     {
         [JsonPropertyName("id")] public string Id { get; set; } = Guid.NewGuid().ToString();
         /// <summary>
-        /// Typed as the interface, so System.Text.Json writes only the interface's own properties,
-        /// and reading it back needs polymorphism support for the interface type.
+        /// Typed as the interface, whose "$type" reads an entity with an active length back as its
+        /// own class; any other entity is written with its id only.
         /// </summary>
         [JsonPropertyName("entity")] public ICosmosEntity Entity { get; set; }
         /// <summary>

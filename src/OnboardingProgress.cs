@@ -39,8 +39,8 @@ namespace Culture_Models.Models
         [JsonPropertyName("data")] public Outing? Data { get; set; }
 
         /// <summary>
-        /// Interface-typed list with no initializer: null when absent, and elements need
-        /// polymorphic handling to deserialize.
+        /// Interface-typed list with no initializer: null when absent. Elements are read back as
+        /// their own class through the interface's "$type".
         /// </summary>
         [JsonPropertyName("createdEntities")]
         public List<ICosmosEntity> CreatedEntities { get; set; }

@@ -30,6 +30,15 @@ namespace Culture_Models.Tests
         }
 
         [Fact]
+        public void AnyContainsFindsATermInAnyValueWhateverItsCase()
+        {
+            var text = new LocalizedString { [Language.english] = "Harbour", [Language.french] = "Bonjour" };
+            Assert.True(text.AnyContains("Bonjour"));
+            Assert.True(text.AnyContains("harBOUR"));
+            Assert.False(text.AnyContains("Hola"));
+        }
+
+        [Fact]
         public async Task TryAddAddsNonBlankResultsAndDoesNotAwaitForAnExistingKey()
         {
             var text = new LocalizedString { [Language.english] = "Museum" };
