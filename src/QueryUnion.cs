@@ -13,8 +13,8 @@ namespace Culture_Models.Models
 		public QueryClass QueryClass;
 		public string String;
 
-		public static implicit operator QueryUnion(QueryClass QueryClass) => new QueryUnion { QueryClass = QueryClass };
-		public static implicit operator QueryUnion(string String) => new QueryUnion { String = String };
+		public static implicit operator QueryUnion(QueryClass queryClass) => new QueryUnion { QueryClass = queryClass };
+		public static implicit operator QueryUnion(string text) => new QueryUnion { String = text };
 	}
 
 }
